@@ -266,10 +266,10 @@ namespace TMS_ControlApp
 		private void dateTimePickerDirectTime_ValueChanged(object sender, EventArgs e)
 		{
 			// Example: with the picker at now plus 90 minutes, dateDiff is 1:30:00 and seconds is
-			// 5400. The cast truncates fractional seconds toward zero.
+			// 5400. Rounding to whole seconds absorbs the time that passes while the handlers run.
 			TimeSpan dateDiff = this.dateTimePickerDirectTime.Value - DateTime.Now;
 
-			int seconds = (int)dateDiff.TotalSeconds;
+			int seconds = (int)Math.Round(dateDiff.TotalSeconds);
 
 			// The accepted range is 0 to 65535 seconds, which is at most 18:12:15, so
 			// dateDiff.Hours always fits the hour argument below.
