@@ -326,7 +326,7 @@ namespace TMS_ControlApp
 		private void buttonSetNow_Click(object sender, EventArgs e)
 		{
 			// When the ValueChanged handler runs, the current time has moved slightly past this
-			// value, so dateDiff is a small negative fraction of a second. Truncation makes it 0,
+			// value, so dateDiff is a small negative fraction of a second. Rounding makes it 0,
 			// so the label shows 0 in green.
 			this.dateTimePickerDirectTime.Value = System.DateTime.Now;
 		}
