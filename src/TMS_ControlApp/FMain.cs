@@ -5,7 +5,7 @@
  * date/time, the delay as a time of day, and the delay in seconds) update one another through
  * their ValueChanged handlers. The resulting seconds are stored as text in labelDurationSec, and
  * the set-timer buttons parse and send that text. The disable buttons send 0. Every device call
- * sits in a try block whose exceptions are swallowed silently.
+ * sits in a try block; a button's exception shows its failure message, the poll's is swallowed.
  */
 using System;
 using System.Drawing;
@@ -48,9 +48,8 @@ namespace TMS_ControlApp
 		{
 			try
 			{
-                // labelDurationSec keeps the last in-range delay, because an out-of-range pick
-                // only turns it red and leaves the text unchanged. A parse failure is caught, and
-                // then no message is shown.
+                // An out-of-range pick turns labelDurationSec red and sets it to "---", so the
+                // parse fails and the catch below shows the failure message.
                 UInt16 sec = UInt16.Parse(this.labelDurationSec.Text);
 
 				bool bRes = this.wrapper.SetOffTimer(sec);
@@ -64,7 +63,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Время не задано");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Время не задано"); }
 		}
 
 		private void buttonTimerOffDisable_Click(object sender, EventArgs e)
@@ -82,7 +81,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Ошибка запрета таймера выключения");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Ошибка запрета таймера выключения"); }
 		}
 
 		private void timerUpdate_Tick(object sender, EventArgs e)
@@ -168,7 +167,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Время не задано");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Время не задано"); }
 		}
 
 		private void buttonTimerOnDisable_Click(object sender, EventArgs e)
@@ -186,7 +185,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Ошибка запрета таймера включения");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Ошибка запрета таймера включения"); }
 		}
 
 		private void buttonSetOn_Click(object sender, EventArgs e)
@@ -204,7 +203,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Ошибка включения нагрузки");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Ошибка включения нагрузки"); }
 		}
 
 		private void buttonSetOff_Click(object sender, EventArgs e)
@@ -222,7 +221,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Ошибка выключения нагрузки");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Ошибка выключения нагрузки"); }
 		}
 
 		private void buttonPulse_Click(object sender, EventArgs e)
@@ -242,7 +241,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Время не задано");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Время не задано"); }
 		}
 
 		private void buttonDisablePulse_Click(object sender, EventArgs e)
@@ -260,7 +259,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Ошибка запрета импульса");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Ошибка запрета импульса"); }
 		}
 
 		private void dateTimePickerDirectTime_ValueChanged(object sender, EventArgs e)
@@ -275,6 +274,7 @@ namespace TMS_ControlApp
 			// dateDiff.Hours always fits the hour argument below.
 			if (seconds < 0 || seconds > UInt16.MaxValue)
 			{
+				this.labelDurationSec.Text = "---";
 				this.labelDurationSec.BackColor = Color.Red;
 
 				return;
@@ -349,7 +349,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Время не задано");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Время не задано"); }
 		}
 
 		private void buttonDisableSelfOffTimer_Click(object sender, EventArgs e)
@@ -368,7 +368,7 @@ namespace TMS_ControlApp
 					MessageBox.Show("Время не задано");
 				}
 			}
-			catch { }
+			catch { MessageBox.Show("Время не задано"); }
 		}
 
 	}

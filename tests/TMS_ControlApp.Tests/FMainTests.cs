@@ -196,7 +196,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void DelayLabelIsGreenFrom0To65535AndRedOutsideKeepingTheLastGoodValue()
+        public void DelayLabelIsGreenFrom0To65535AndRedWithNoValueOutside()
         {
             Label seconds = Find<Label>("labelDurationSec");
             DateTimePicker direct = Find<DateTimePicker>("dateTimePickerDirectTime");
@@ -206,11 +206,11 @@ namespace TMS_ControlApp.Tests
             Assert.Equal(Color.LightGreen, seconds.BackColor);
 
             direct.Value = DateTime.Now.AddSeconds(65537);
-            Assert.Equal("65535", seconds.Text);
+            Assert.Equal("---", seconds.Text);
             Assert.Equal(Color.Red, seconds.BackColor);
 
             direct.Value = DateTime.Now.AddSeconds(-5);
-            Assert.Equal("65535", seconds.Text);
+            Assert.Equal("---", seconds.Text);
             Assert.Equal(Color.Red, seconds.BackColor);
         }
 
@@ -229,6 +229,12 @@ namespace TMS_ControlApp.Tests
             AssertNear(700, countLabel);
 
             Assert.Equal(disableMessage, Click(disableButton));
+            Tick();
+            Assert.Equal("---", Find<Label>(countLabel).Text);
+
+            // An out-of-range pick is refused, not sent as the earlier delay.
+            Find<DateTimePicker>("dateTimePickerDirectTime").Value = DateTime.Now.AddSeconds(-5);
+            Assert.Equal("Время не задано", Click(setButton));
             Tick();
             Assert.Equal("---", Find<Label>(countLabel).Text);
         }
