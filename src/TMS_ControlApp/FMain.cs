@@ -118,6 +118,7 @@ namespace TMS_ControlApp
 					if (sAbout != null)
 					{
 						this.toolStripStatusLabelDeviceAbout.Text = sAbout;
+						this.toolStripStatusLabelDeviceAbout.BackColor = System.Drawing.Color.Empty;
 					}
 					else
 					{
