@@ -109,7 +109,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void Job01_StartOpensMainWindowWithIcons()
+        public void StartOpensMainWindowWithIcons()
         {
             Assert.Equal("TimerPowerSwitch control Application, v1.0", this.form.Text);
             Assert.True(this.form.Visible);
@@ -119,7 +119,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void Job02_AbsentDeviceShowsRedAndIsRetriedEverySecond()
+        public void AbsentDeviceShowsRedAndIsRetriedEverySecond()
         {
             Assert.True(Field<Timer>("timerUpdate").Enabled);
             Assert.Equal(1000, Field<Timer>("timerUpdate").Interval);
@@ -141,7 +141,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void Job03_FoundDeviceShowsGreenInfoTextAndNowPlusOneMinute()
+        public void FoundDeviceShowsGreenInfoTextAndNowPlusOneMinute()
         {
             Tick();
 
@@ -156,7 +156,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void Job04_PollShowsTheFourRemainingCountsInOrder()
+        public void PollShowsTheFourRemainingCountsInOrder()
         {
             Tick();
             // Counts above 255 tell the low byte from the high one.
@@ -176,7 +176,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void Job05_DelayInputsUpdateOneAnother()
+        public void DelayInputsUpdateOneAnother()
         {
             Tick();
 
@@ -219,7 +219,7 @@ namespace TMS_ControlApp.Tests
         [InlineData("buttonSetOnTimer", "buttonTimerOnDisable", "labelOn", "Время включения задано", "Таймер включения запрещен")]
         [InlineData("buttonPulse", "buttonDisablePulse", "labelPulse", "Время импульса задано", "Импульс запрещен")]
         [InlineData("buttonSetSelfOffTimer", "buttonDisableSelfOffTimer", "labelSelfOff", "Время самовыключения задано", "Самовыключение запрещено")]
-        public void Jobs06To09_TimerButtonsSendTheDelayAndZero(string setButton, string disableButton, string countLabel, string setMessage, string disableMessage)
+        public void TimerButtonsSendTheDelayAndZero(string setButton, string disableButton, string countLabel, string setMessage, string disableMessage)
         {
             Tick();
             Find<NumericUpDown>("numericUpDownViaSeconds").Value = 700;
@@ -240,7 +240,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void Job10_LoadButtonsSwitchTheLoad()
+        public void LoadButtonsSwitchTheLoad()
         {
             Tick();
 
@@ -249,7 +249,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void Job11_UsbErrorMarksTheDeviceAbsentUntilItIsFoundAgain()
+        public void UsbErrorMarksTheDeviceAbsentUntilItIsFoundAgain()
         {
             Tick();
             Plug(false);
@@ -277,7 +277,7 @@ namespace TMS_ControlApp.Tests
         }
 
         [Fact]
-        public void Job12_CloseButtonClosesTheWindowAndDisposesTheDevice()
+        public void CloseButtonClosesTheWindowAndDisposesTheDevice()
         {
             Tick();
             CllUtl_TmsHidWrapper other = new CllUtl_TmsHidWrapper();
