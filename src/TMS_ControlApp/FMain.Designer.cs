@@ -41,7 +41,7 @@ namespace TMS_ControlApp
 			this.buttonSetOnTimer = new System.Windows.Forms.Button();
 			this.buttonTimerOffDisable = new System.Windows.Forms.Button();
 			this.buttonSetOffTimer = new System.Windows.Forms.Button();
-			this.labelDir1 = new System.Windows.Forms.Label();
+			this.labelDurationSecName = new System.Windows.Forms.Label();
 			this.labelDurationSec = new System.Windows.Forms.Label();
 			this.dateTimePickerDirectTime = new System.Windows.Forms.DateTimePicker();
 			this.timerUpdate = new System.Windows.Forms.Timer(this.components);
@@ -165,14 +165,14 @@ namespace TMS_ControlApp
 			this.buttonSetOffTimer.UseVisualStyleBackColor = true;
 			this.buttonSetOffTimer.Click += new System.EventHandler(this.buttonSetOffTimer_Click);
 			// 
-			// labelDir1
+			// labelDurationSecName
 			// 
-			this.labelDir1.AutoSize = true;
-			this.labelDir1.Location = new System.Drawing.Point(390, 47);
-			this.labelDir1.Name = "labelDir1";
-			this.labelDir1.Size = new System.Drawing.Size(42, 13);
-			this.labelDir1.TabIndex = 6;
-			this.labelDir1.Text = "секунд";
+			this.labelDurationSecName.AutoSize = true;
+			this.labelDurationSecName.Location = new System.Drawing.Point(390, 47);
+			this.labelDurationSecName.Name = "labelDurationSecName";
+			this.labelDurationSecName.Size = new System.Drawing.Size(42, 13);
+			this.labelDurationSecName.TabIndex = 6;
+			this.labelDurationSecName.Text = "секунд";
 			// 
 			// labelDurationSec
 			// 
@@ -305,7 +305,7 @@ namespace TMS_ControlApp
 			this.groupBoxTimer.Controls.Add(this.labelTimerName);
 			this.groupBoxTimer.Controls.Add(this.dateTimePickerDirectTime);
 			this.groupBoxTimer.Controls.Add(this.labelDurationSec);
-			this.groupBoxTimer.Controls.Add(this.labelDir1);
+			this.groupBoxTimer.Controls.Add(this.labelDurationSecName);
 			this.groupBoxTimer.Enabled = false;
 			this.groupBoxTimer.Location = new System.Drawing.Point(10, 5);
 			this.groupBoxTimer.Name = "groupBoxTimer";
@@ -515,7 +515,7 @@ namespace TMS_ControlApp
         private ToolStripStatusLabel toolStripStatusLabelDeviceState;
 		private System.Windows.Forms.DateTimePicker dateTimePickerDirectTime;
 		private System.Windows.Forms.Label labelDurationSec;
-		private System.Windows.Forms.Label labelDir1;
+		private System.Windows.Forms.Label labelDurationSecName;
 		private System.Windows.Forms.Button buttonSetOffTimer;
 		private System.Windows.Forms.Button buttonTimerOffDisable;
 		private System.Windows.Forms.Timer timerUpdate;
