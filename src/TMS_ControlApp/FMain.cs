@@ -20,7 +20,6 @@ namespace TMS_ControlApp
         public FMain()
         {
             InitializeComponent();
-			this.wrapper = null;
 			this.wrapper = new Util.CllUtl_TmsHidWrapper();
 		}
 
@@ -302,22 +301,17 @@ namespace TMS_ControlApp
 
 			// The picker's date is ignored. Its hour, minute and second form the delay that is
 			// added to the current time.
-			TimeSpan span = new TimeSpan( viaTime.Hour, (this.dateTimePickerViaTime.Value.Minute), this.dateTimePickerViaTime.Value.Second );
+			TimeSpan span = new TimeSpan( viaTime.Hour, viaTime.Minute, viaTime.Second );
 
-			DateTime context = DateTime.Now;
-
-			DateTime totalTime = context + span;
-
-			this.dateTimePickerDirectTime.Value = totalTime;
+			this.dateTimePickerDirectTime.Value = DateTime.Now + span;
 		}
 
 		private void numericUpDownViaSeconds_ValueChanged(object sender, EventArgs e)
 		{
-			int decValue = Convert.ToInt32( this.numericUpDownViaSeconds.Value );
+			int seconds = Convert.ToInt32( this.numericUpDownViaSeconds.Value );
 
-			// One second is 10,000,000 ticks. Example: 3725 becomes 1:02:05, and the designer's
-			// maximum of 65535 becomes 18:12:15.
-			TimeSpan span = new TimeSpan( (long)decValue * 10000000L );
+			// Example: 3725 becomes 1:02:05, and the designer's maximum of 65535 becomes 18:12:15.
+			TimeSpan span = new TimeSpan( seconds * TimeSpan.TicksPerSecond );
 
 			DateTime viaTimeValue = new DateTime( 1753, 1, 1, span.Hours, span.Minutes, span.Seconds );
 
