@@ -197,14 +197,14 @@ namespace Util
         /// Uses the same three-byte layout as SetOffTimer, with the pulse length in the two value
         /// bytes.
         /// </summary>
-        public bool SetImpulseTime(UInt16 offTime)
+        public bool SetImpulseTime(UInt16 impulseTime)
         {
             byte[] dataToWrite = new byte[3];
-            byte[] offTimeBytes = BitConverter.GetBytes(offTime);
+            byte[] impulseTimeBytes = BitConverter.GetBytes(impulseTime);
 
             dataToWrite[0] = (byte)(Commands.SetImpulseTime);
-            dataToWrite[1] = offTimeBytes[0];
-            dataToWrite[2] = offTimeBytes[1];
+            dataToWrite[1] = impulseTimeBytes[0];
+            dataToWrite[2] = impulseTimeBytes[1];
 
             if (!this.InternalWrite(dataToWrite))
             {
