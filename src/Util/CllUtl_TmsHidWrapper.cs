@@ -105,8 +105,7 @@ namespace Util
 
             // The reply is text padded with NULs; StringFromAsciiz keeps only the part before the
             // first NUL.
-            string result = StringFromAsciiz(readData, 0, readData.Length);
-            return result;
+            return StringFromAsciiz(readData, 0, readData.Length);
         }
 
         public bool SetOffTimer(UInt16 offTime)
@@ -310,10 +309,9 @@ namespace Util
             // 'A', 'B', 0, 'C' give "AB".
             string s = Encoding.GetEncoding(1251).GetString(bytes, index, count);
 
-            char nullOfString = '\0';
             foreach (char c in s.ToCharArray())
             {
-                if (c == nullOfString)
+                if (c == '\0')
                 {
                     break;
                 }
